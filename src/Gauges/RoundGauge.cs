@@ -165,10 +165,11 @@ namespace Gauges
 				if (lamp.Visible)
 				{
 					PointF at = PointAt(centre, arcRadius / 2, (int)lamp.Position * 45 - 90);
+					RectangleF bounds = new RectangleF(at.X - lampSize / 2, at.Y - lampSize / 2, lampSize, lampSize);
 					using (Brush light = new SolidBrush(lamp.State ? lamp.OnColor : lamp.OffColor))
-						g.FillEllipse(light, at.X - lampSize / 2, at.Y - lampSize / 2, lampSize, lampSize);
+						g.FillEllipse(light, bounds);
 					using (Pen ring = new Pen(lamp.BezelColor, lamp.BezelWidth))
-						g.DrawEllipse(ring, at.X - lampSize / 2, at.Y - lampSize / 2, lampSize, lampSize);
+						g.DrawEllipse(ring, bounds);
 				}
 
 			// The needle tapers from NeedleWidth at the hub to a point at the ticks
