@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using Gauges;
-using System.Reflection.Emit;
 
 
 //.... Sample Application #1 - Gauge V1.3
